@@ -1090,7 +1090,7 @@ namespace FingerTID_Demo
             else
             {
                 //generate database
-                SQCreate.SQDatabase("FingerTIDDemo_db.db");//Sqlite database
+                SQCreate.SQDatabase(sDBPath);//Sqlite database
 
                 string[] createTablesName = new[]
                 {
@@ -1126,8 +1126,9 @@ namespace FingerTID_Demo
             g_FPM.CloseDevice();
 
             string closeReason = e.CloseReason.ToString();
-            // Exits the whole application, not just this form.
-            Application.Exit();
+            // Exits the whole application, not just this form. Exit closes this form again, with
+            // ApplicationExitCall as the reason, and is not called a second time then.
+            if (e.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();
         }
 
         private void cBReaderList_Click(object sender, EventArgs e)
