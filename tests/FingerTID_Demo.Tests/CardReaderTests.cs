@@ -45,7 +45,9 @@ namespace FingerTID_Demo.Tests
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(readers, new object[] { System.EventArgs.Empty });
                 Assert.Equal(new[] { "R1", "R2" }, readers.Items.Cast<string>());
                 readers.SelectedIndex = 1;
+                Ui.Messages.Clear();
                 Ui.Click(Main, "btnReadCard");
+                Assert.Equal(new[] { "This person hasn't registered yet." }, Ui.Messages);
                 Assert.Equal("3100600112233", Main.txtNID.Text);
             });
         }

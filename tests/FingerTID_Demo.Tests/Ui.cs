@@ -23,6 +23,8 @@ namespace FingerTID_Demo.Tests
         public static readonly List<string> Messages = new List<string>();
         public static readonly List<Exception> Errors = new List<Exception>();
         static Thread program;
+        static int posted;
+        static readonly HashSet<Form> closed = new HashSet<Form>();
 
         static Ui()
         {
@@ -54,8 +56,10 @@ namespace FingerTID_Demo.Tests
             foreach (Form form in open)
             {
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (text != null && form.Visible)
+                // A box stays visible until its close is handled: record it once.
+                if (text != null && form.Visible && !closed.Contains(form))
                 {
+                    closed.Add(form);
                     Messages.Add((string)text.GetValue(form));
                     form.Close();
                 }
@@ -79,8 +83,8 @@ namespace FingerTID_Demo.Tests
                 Assert.True(DateTime.Now < end, "Timed out waiting for the main window");
                 Thread.Sleep(50);
             }
-            // DB_Path is set after the last message box of Load.
-            WaitFor(() => global.DB_Path != null, "Frm_Main_Load");
+            // DB_Path is set after the last message box of Load; the window shows after Load.
+            WaitFor(() => global.DB_Path != null && global.frm_Main.Visible, "the main window shown");
             return global.frm_Main;
         }
 
@@ -90,27 +94,18 @@ namespace FingerTID_Demo.Tests
         public static bool CloseProgram()
         {
             Form main = global.frm_Main;
-            // Open dialogs first, the one on top first.
+            // Open dialogs first, the one on top first, until every posted click has returned:
+            // the main window takes no close while a dialog's loop is still running.
+            DateTime end = DateTime.Now.AddSeconds(20);
             Form dialog;
-            while ((dialog = Run(() => TopDialog(main))) != null)
+            while ((dialog = Run(() => TopDialog(main))) != null || posted > 0)
             {
-                main.BeginInvoke(new MethodInvoker(dialog.Close));
-                WaitFor(() => !dialog.Visible, "a dialog closed");
+                Assert.True(DateTime.Now < end, "Timed out closing the dialogs");
+                if (dialog != null) main.BeginInvoke(new MethodInvoker(dialog.Close));
+                Thread.Sleep(50);
             }
-            // A close that arrives while a dialog's loop is still ending is not taken: close again.
-            for (int i = 0; i < 4; i++)
-            {
-                try
-                {
-                    main.BeginInvoke(new MethodInvoker(main.Close));
-                }
-                catch (InvalidOperationException)
-                {
-                    // The window is gone already.
-                }
-                if (program.Join(5000)) return true;
-            }
-            return false;
+            main.BeginInvoke(new MethodInvoker(main.Close));
+            return program.Join(20000);
         }
 
         static Form TopDialog(Form main)
@@ -138,7 +133,18 @@ namespace FingerTID_Demo.Tests
         /// </summary>
         public static void Post(Action action)
         {
-            global.frm_Main.BeginInvoke(action);
+            Interlocked.Increment(ref posted);
+            global.frm_Main.BeginInvoke(new MethodInvoker(() =>
+            {
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    Interlocked.Decrement(ref posted);
+                }
+            }));
         }
 
         public static void WaitFor(Func<bool> condition, string what)
