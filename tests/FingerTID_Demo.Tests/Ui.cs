@@ -162,8 +162,7 @@ namespace FingerTID_Demo.Tests
         /// </summary>
         public static void Click(Form form, string button)
         {
-            Button b = (Button)form.GetType().GetField(button, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
-            b.PerformClick();
+            Field<Button>(form, button).PerformClick();
         }
 
         /// <summary>
