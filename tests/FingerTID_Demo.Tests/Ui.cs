@@ -78,7 +78,9 @@ namespace FingerTID_Demo.Tests
             program.IsBackground = true;
             program.Start();
             DateTime end = DateTime.Now.AddSeconds(20);
-            while (global.frm_Main == null || !global.frm_Main.IsHandleCreated)
+            // Until Mono records the window's thread, late in its start, Invoke runs on the caller's
+            // thread, even in the middle of Load.
+            while (global.frm_Main == null || !global.frm_Main.InvokeRequired)
             {
                 Assert.True(DateTime.Now < end, "Timed out waiting for the main window");
                 Thread.Sleep(50);
