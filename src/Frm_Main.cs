@@ -1176,12 +1176,14 @@ namespace FingerTID_Demo
                 frmR.PaintScreen(null, null, 2);
                 frmR.ShowDialog();
             }
+            Frm_Main_Activated(this, EventArgs.Empty);
         }
 
         private void btnAboutApp_Click(object sender, EventArgs e)
         {
             Form frmabout = global.frm_About;
             frmabout.ShowDialog();
+            Frm_Main_Activated(this, EventArgs.Empty);
         }
 
         public void btnRefresh_Click(object sender, EventArgs e)

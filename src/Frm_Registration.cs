@@ -90,6 +90,7 @@ namespace FingerTID_Demo
             Frm_FPEnroll frm = global.frm_FPEnroll;
             frm.formCaller = this.Name;
             frm.ShowDialog();
+            Frm_Registration_Activated(this, EventArgs.Empty);
             // g_fingerTemp is set only when the verify scan matched the master.
             if (frm.g_fingerTemp != null)
             {

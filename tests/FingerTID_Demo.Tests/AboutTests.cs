@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,6 +16,7 @@ namespace FingerTID_Demo.Tests
             Frm_About about = global.frm_About;
             Ui.Run(() =>
             {
+                Ui.Activate(about);
                 Assert.Equal("Version  1.0.0", about.lblVersion.Text);
                 Assert.StartsWith("DLL info: Card reader stand-in", about.lblDLLInfo.Text);
                 Assert.Equal("DLD info: No licence loaded", about.lblDLXInfo.Text);
@@ -26,6 +28,17 @@ namespace FingerTID_Demo.Tests
                 about.btnOK.PerformClick();
             });
             Ui.WaitFor(() => !about.Visible, "the About window closed");
+
+            // Closed, About hands the finger events back to the main window.
+            Ui.Messages.Clear();
+            PlaceFinger(true);
+            Ui.WaitFor(() => Ui.Messages.Count > 0, "the search's answer");
+            Ui.Run(() =>
+            {
+                Assert.Matches(new Regex(@"^Current Fingerprint \d+ %$"), Main.txtRawFPCurr.Text);
+                Assert.NotNull(Main.pbRawFPCurr.Image);
+            });
+            Assert.Equal(new[] { "This fingerprint does not matched" }, Ui.Messages);
         }
     }
 }

@@ -57,7 +57,6 @@ namespace FingerTID_Demo.Tests
             Assert.Empty(Ui.Messages);
 
             // Back on the main window, the same finger identifies the person, another does not.
-            Ui.Run(() => Ui.Activate(Main));
             PlaceFinger(true);
             Ui.WaitFor(() => Main.txtNID.Text == "1101700203451", "the identified person");
             Ui.Run(() => Assert.NotNull(Main.pBRawFPfromDB.Image));
