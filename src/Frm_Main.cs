@@ -203,7 +203,7 @@ namespace FingerTID_Demo
                                     }
                                     // Column 24 holds the photo bytes, column 25 the template and
                                     // column 26 the header-prefixed fingerprint image.
-                                    img = (byte[])objdata[0][24];
+                                    img = objdata[0][24] as byte[];
                                     global.NIDPhoto = img;
                                 }
                                 else
@@ -520,11 +520,11 @@ namespace FingerTID_Demo
                             string dataarr = string.Join("#", objdata);
                             Byte[] buffer2 = null;
 
-                            if ((FPdataindb[i][25].GetType()).ToString() == "System.DBNull")
+                            if ((FPdataindb[i][24].GetType()).ToString() == "System.DBNull")
                             {
                                 buffer2 = null;
                             }
-                            else if ((FPdataindb[i][25].GetType()).ToString() == "System.Byte[]")
+                            else if ((FPdataindb[i][24].GetType()).ToString() == "System.Byte[]")
                             {
                                 buffer2 = ((byte[])FPdataindb[i][24]);
                             }

@@ -46,5 +46,40 @@ namespace FingerTID_Demo.Tests
             Ui.WaitFor(() => Ui.Messages.Count > 0, "the finger event");
             Assert.Equal(new[] { "This fingerprint does not matched" }, Ui.Messages);
         }
+
+        [Fact]
+        public void PersonRegisteredWithoutPhotoIsFoundByCardAndByFinger()
+        {
+            InsertCard("R1", Card);
+            File.Delete(Path.Combine(Path.Combine(Readers, "R1"), "photo.jpg"));
+            Start();
+            Ui.Post(() => Ui.Click(Main, "btnregister"));
+            Ui.WaitFor(() => global.frm_Registration.Visible, "the registration");
+            Frm_Registration registration = global.frm_Registration;
+            Ui.Run(() => registration.btnReadCard.PerformClick());
+            Ui.Post(() => registration.btnScanFP.PerformClick());
+            Ui.WaitFor(() => global.frm_FPEnroll.Visible, "the enrolment");
+            ScanMasterAndConfirm();
+            PlaceFinger(true);
+            Ui.WaitFor(() => global.frm_FPEnroll.btnOK.Visible, "the OK button");
+            Ui.Run(() => global.frm_FPEnroll.btnOK.PerformClick());
+            Ui.WaitFor(() => !global.frm_FPEnroll.Visible, "the enrolment closed");
+            LiftFinger();
+            Ui.Run(() => registration.btnApply.PerformClick());
+            Ui.WaitFor(() => !registration.Visible, "the registration closed");
+
+            Ui.Messages.Clear();
+            Ui.Run(() =>
+            {
+                Ui.Click(Main, "btnReadCard");
+                Assert.Equal("1101700203451", Main.txtNID.Text);
+                Assert.Null(Main.imgPhoto.Image);
+                Ui.Click(Main, "btnClearScreen");
+            });
+            PlaceFinger(true);
+            Ui.WaitFor(() => Main.txtNID.Text == "1101700203451", "the identified person");
+            Ui.Run(() => Assert.Null(Main.imgPhoto.Image));
+            Assert.Empty(Ui.Messages);
+        }
     }
 }

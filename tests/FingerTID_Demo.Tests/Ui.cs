@@ -122,12 +122,15 @@ namespace FingerTID_Demo.Tests
 
         public static T Run<T>(Func<T> func)
         {
-            return (T)global.frm_Main.Invoke(func);
+            IAsyncResult done = global.frm_Main.BeginInvoke(func);
+            // A program that died of an exception answers nothing: fail instead of waiting for ever.
+            Assert.True(done.AsyncWaitHandle.WaitOne(20000), "The program did not answer");
+            return (T)global.frm_Main.EndInvoke(done);
         }
 
         public static void Run(Action action)
         {
-            global.frm_Main.Invoke(action);
+            Run(() => { action(); return true; });
         }
 
         /// <summary>
