@@ -20,13 +20,7 @@ namespace FingerTID_Demo.Tests
                 Assert.Equal("Mr. Somchai  Jaidee", registration.txtNameE.Text);
                 Assert.NotNull(registration.imgPhoto.Image);
             });
-            Ui.Post(() => registration.btnScanFP.PerformClick());
-            Ui.WaitFor(() => global.frm_FPEnroll.Visible, "the enrolment");
-            ScanMasterAndConfirm();
-            PlaceFinger(true);
-            Ui.WaitFor(() => global.frm_FPEnroll.btnOK.Visible, "the OK button");
-            Ui.Run(() => global.frm_FPEnroll.btnOK.PerformClick());
-            Ui.WaitFor(() => !global.frm_FPEnroll.Visible, "the enrolment closed");
+            EnrolFinger(registration);
             Ui.Messages.Clear();
             Ui.Run(() => registration.btnApply.PerformClick());
             Ui.WaitFor(() => !registration.Visible, "the registration closed");

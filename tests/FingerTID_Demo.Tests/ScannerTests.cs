@@ -57,13 +57,7 @@ namespace FingerTID_Demo.Tests
             Ui.WaitFor(() => global.frm_Registration.Visible, "the registration");
             Frm_Registration registration = global.frm_Registration;
             Ui.Run(() => registration.btnReadCard.PerformClick());
-            Ui.Post(() => registration.btnScanFP.PerformClick());
-            Ui.WaitFor(() => global.frm_FPEnroll.Visible, "the enrolment");
-            ScanMasterAndConfirm();
-            PlaceFinger(true);
-            Ui.WaitFor(() => global.frm_FPEnroll.btnOK.Visible, "the OK button");
-            Ui.Run(() => global.frm_FPEnroll.btnOK.PerformClick());
-            Ui.WaitFor(() => !global.frm_FPEnroll.Visible, "the enrolment closed");
+            EnrolFinger(registration);
             LiftFinger();
             Ui.Run(() => registration.btnApply.PerformClick());
             Ui.WaitFor(() => !registration.Visible, "the registration closed");

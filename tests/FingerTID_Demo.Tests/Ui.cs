@@ -259,6 +259,21 @@ namespace FingerTID_Demo.Tests
             return global.frm_FPEnroll;
         }
 
+        /// <summary>
+        /// Scan fingerprint in the registration: master, preview, verify, then OK. The finger stays
+        /// on the sensor.
+        /// </summary>
+        protected void EnrolFinger(Frm_Registration registration)
+        {
+            Ui.Post(() => registration.btnScanFP.PerformClick());
+            Ui.WaitFor(() => global.frm_FPEnroll.Visible, "the enrolment");
+            ScanMasterAndConfirm();
+            PlaceFinger(true);
+            Ui.WaitFor(() => global.frm_FPEnroll.btnOK.Visible, "the OK button");
+            Ui.Run(() => global.frm_FPEnroll.btnOK.PerformClick());
+            Ui.WaitFor(() => !global.frm_FPEnroll.Visible, "the enrolment closed");
+        }
+
         protected void ScanMasterAndConfirm()
         {
             PlaceFinger(true);
