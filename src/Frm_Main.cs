@@ -653,7 +653,7 @@ namespace FingerTID_Demo
                         int intMaxTemplateSize = 0;
                         g_FPM.GetMaxTemplateSize(ref intMaxTemplateSize);
                         byte[] temp = new byte[intMaxTemplateSize];
-                        iError = g_FPM.CreateTemplate(fpinfo, img, temp);
+                        iError = g_FPM.CreateTemplate(fpinfo, buffer, temp);
 
                         g_RegMin[0] = temp;
                         global.frm_FPEnroll.DrawImage(buffer);
@@ -804,7 +804,7 @@ namespace FingerTID_Demo
                         int intMaxTemplateSize = 0;
                         g_FPM.GetMaxTemplateSize(ref intMaxTemplateSize);
                         byte[] temp = new byte[intMaxTemplateSize];
-                        iError = g_FPM.CreateTemplate(fpinfo, img, temp);
+                        iError = g_FPM.CreateTemplate(fpinfo, buffer, temp);
                         g_RegMin[1] = temp;
                         global.frm_FPEnroll.DrawImage(buffer);
                         Application.DoEvents();
@@ -869,7 +869,8 @@ namespace FingerTID_Demo
                             bool waitforsave = true;
                             // countaddfp is the registration form's own array, so the write below
                             // lands in that array. A finger position already listed is not added
-                            // again, and g_count is not advanced.
+                            // again, and g_count is not advanced. Other callers have no array, so
+                            // nothing is written.
                             foreach (var item in countaddfp)
                             {
                                 if (item == g_fingerPOS)
@@ -877,10 +878,10 @@ namespace FingerTID_Demo
                                     waitforsave = false;
                                 }
                             }
-                            if (waitforsave)
+                            if (waitforsave && global.frm_FPEnroll.formCaller == "Frm_Registration")
                             {
                                 countaddfp[count] = g_fingerPOS;
-                                if (global.frm_FPEnroll.formCaller == "Frm_Registration")global.frm_Registration.g_count++;
+                                global.frm_Registration.g_count++;
                             }
 
                             return;

@@ -44,11 +44,11 @@ namespace FingerTID_Demo
         /// <returns> return -14 : but for Newtable not completed!! </returns>
         public static int SQTables(string Tablename)
         {
-
+            SQLiteConnection sq_sqlCon = null;
             try
             {
                 // Uses the path from SQLite.setpath, which must be called first.
-                SQLiteConnection sq_sqlCon = new SQLiteConnection(SQLite.sq_Pathdb + ";Version=3;New=False;Compress=True;");
+                sq_sqlCon = new SQLiteConnection(SQLite.sq_Pathdb + ";Version=3;New=False;Compress=True;");
                 sq_sqlCon.Open();
                 string CEsq1 = "";
 
@@ -69,6 +69,10 @@ namespace FingerTID_Demo
             }
             catch
             {
+                if (sq_sqlCon != null)
+                {
+                    sq_sqlCon.Close();
+                }
                 return -14;
             }
 

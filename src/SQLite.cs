@@ -155,6 +155,7 @@ namespace FingerTID_Demo
             }
             catch (Exception Ex)
             {
+                sq_sqlCon.Close();
                 SQError.Massege = Ex.Message;
                 return -3;
 
@@ -176,6 +177,8 @@ namespace FingerTID_Demo
                 // The NOT LIKE filter drops SQLite's internal tables such as sqlite_sequence.
                 txtShowTable = "SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite%';";
 
+                // Counted before this call's connection is made, as RowsCount replaces it.
+                sq_Rows = RowsCount(txtShowTable);
 
                 int sqcode = SetConnection();
 
@@ -209,6 +212,7 @@ namespace FingerTID_Demo
 
             catch (Exception Ex)
             {
+                sq_sqlCon.Close();
                 SQError.Code = -6;
                 SQError.Massege = Ex.Message;
             }
@@ -222,6 +226,10 @@ namespace FingerTID_Demo
         /// </summary>
         public static object[][] GetDB_data(string CommandText)
         {
+            // RowsCount replaces sq_sqlCon and sq_sqlCmd, so this call keeps its own to release.
+            // A command that is not disposed holds the database file open after Close.
+            SQLiteConnection sqlCon = null;
+            SQLiteCommand sqlCmd;
             try
             {
                 object[][] objects;
@@ -231,8 +239,10 @@ namespace FingerTID_Demo
                 int sqcode = SetConnection();
                 if (sqcode == 0)
                 {
+                    sqlCon = sq_sqlCon;
                     sq_sqlCon.Open();
                     sq_sqlCmd = sq_sqlCon.CreateCommand();
+                    sqlCmd = sq_sqlCmd;
 
                     sq_sqlCmd.CommandText = CommandText;
 
@@ -259,6 +269,8 @@ namespace FingerTID_Demo
                         }
 
                     }
+                    sqlCmd.Dispose();
+                    sqlCon.Close();
                     SQError.Code = sqcode;
                     return objects;
                 }
@@ -272,6 +284,7 @@ namespace FingerTID_Demo
             }
             catch (Exception Ex)
             {
+                sqlCon.Close();
 
                 SQError.Code = -4;
                 SQError.Massege = Ex.Message;
@@ -303,7 +316,7 @@ namespace FingerTID_Demo
                 Rows = sq_DT.Rows.Count;
 
 
-
+                sq_DB.Dispose();
                 sq_sqlCon.Close();
                 SQError.Code = sqcode;
                 return Rows;
@@ -311,6 +324,7 @@ namespace FingerTID_Demo
             }
             catch (Exception Ex)
             {
+                sq_sqlCon.Close();
                 SQError.Code = -5;
                 SQError.Massege = Ex.Message;
                 return -5;
@@ -331,6 +345,7 @@ namespace FingerTID_Demo
             try
             {
                 sq_textValues = null;
+                sq_tempReg = null;
 
                 string NIDTxt = NIDData;
                 // NIDData is split on '#'. Field 0 is skipped and fields 1..23 map to @v1..@v23,
@@ -428,6 +443,7 @@ namespace FingerTID_Demo
             try
             {
                 sq_textValues = null;
+                sq_tempReg = null;
 
                 string NIDTxt = NIDData;
                 // Uses the same '#' field layout as Add. Fewer than 24 fields throws and sets Code

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.Drawing;
 using System.IO;
 using Xunit;
@@ -25,12 +26,21 @@ namespace FingerTID_Demo.Tests
         [Fact]
         public void AddThenGetDbDataGivesBackEveryColumn()
         {
+            long open = SQLiteConnection.OpenCount - SQLiteConnection.CloseCount;
+            // The table list is sized by its own count, not by the last query's.
+            Assert.Empty(SQLite.GetDB_data("SELECT * FROM FingerTIDDemo_Enroll"));
+            SQLite.Show_Table();
+            Assert.Equal(0, SQError.Code);
+
             string[] card = Session.Card.Split('#');
             string record = "#" + card[22] + "#" + string.Join("#", card, 0, 22);
             byte[] photo = { 5, 6, 7 }, template = { 1, 2, 3, 4 }, image = { 0, 1, 0, 1, 9 };
             global.byteRawImgFP[0] = image;
             SQLite.Add("FingerTIDDemo_Enroll", new[] { template }, record, photo);
             Assert.Equal(0, SQError.Code);
+            // No template array: nothing is stored, not even the last call's template.
+            SQLite.Add("FingerTIDDemo_Enroll", null, record, photo);
+            Assert.Equal(-3, SQError.Code);
             // No template: the row is stored with a NULL template, which identification skips.
             SQLite.Add("FingerTIDDemo_Enroll", new byte[1][], record, photo);
 
@@ -47,6 +57,8 @@ namespace FingerTID_Demo.Tests
             Assert.Equal(template, rows[0][25]);
             Assert.Equal(image, rows[0][26]);
             Assert.Equal(DBNull.Value, rows[1][25]);
+            // Every connection these calls opened is closed again.
+            Assert.Equal(open, SQLiteConnection.OpenCount - SQLiteConnection.CloseCount);
         }
 
         [Fact]
